@@ -7,6 +7,18 @@ public class AdScript : MonoBehaviour
     private BannerView bannerView;
     private InterstitialAd interstitial;
     public bool testads;
+    private static AdScript instance;
+
+    void Awake()
+    {
+        if (instance != null && instance != this)
+        {
+            Destroy(gameObject);
+            return;
+        }
+
+        instance = this;
+    }
 
     void Start()
     {
@@ -41,8 +53,12 @@ public class AdScript : MonoBehaviour
     {
         if (spinthewheel.isGameOver == true && hasShownAdOneTime == false)
         {
-            hasShownAdOneTime = true;
+            hasShownAdOneTime = interstitial.IsLoaded();
             ShowInterstitialAd();
+        }
+        else if (spinthewheel.isGameOver == false)
+        {
+            hasShownAdOneTime = false;
         }
     }
 
@@ -79,5 +95,6 @@ public class AdScript : MonoBehaviour
 
     private void Interstitial_OnAdClosed(object sender, EventArgs e)
     {
+        RequestInterstitialAds();
     }
 }

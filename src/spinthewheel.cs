@@ -87,7 +87,7 @@ public class spinthewheel : MonoBehaviour
     void Start()
     {
         // This counter is persisted and grows by one on each load of this scene. The result block
-        // resets it to 0 and sets isGameOver once it reaches 5.
+        // resets it to 0 and sets isGameOver once it has reached 5.
         interad = PlayerPrefs.GetInt("interad", 0);
         interad++;
         PlayerPrefs.SetInt("interad", interad);
@@ -529,7 +529,7 @@ public class spinthewheel : MonoBehaviour
         }
         if (clicked && !onetime)
         {
-            if (interad == 5)
+            if (interad >= 5)
             {
                 isGameOver = true;
                 interad = 0;

@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
@@ -24,7 +25,7 @@ public class jobtests : gametest
     }
 
     [Fact]
-    public void ads_load_a_bottom_banner_and_show_the_interstitial_once_from_the_fifth_game()
+    public void ads_load_a_bottom_banner_and_show_the_interstitial_on_every_fifth_game()
     {
         play(1);
         Assert.Contains("ad: banner YOUR_BANNER_AD_UNIT_ID at Bottom", output.ToString());
@@ -32,9 +33,27 @@ public class jobtests : gametest
         {
             tapat(90);
             run("wait 0.02");
-            Assert.Equal(load < 5 ? 0 : 1, Regex.Matches(output.ToString(), "ad: interstitial YOUR_INTERSTITIAL_AD_UNIT_ID").Count);
+            Assert.Equal(load / 5, Regex.Matches(output.ToString(), "ad: interstitial YOUR_INTERSTITIAL_AD_UNIT_ID").Count);
             run("click tryagainbtn", "wait 0.02");
         }
+    }
+
+    [Fact]
+    public void a_splash_loaded_again_keeps_one_banner_and_a_fifth_game_left_untapped_shows_the_interstitial_next_game()
+    {
+        play(1);
+        for (int load = 1; load <= 4; load++)
+        {
+            tapat(90);
+            run("wait 0.02", "click tryagainbtn", "wait 0.02");
+        }
+        SceneManager.LoadScene("splash");
+        run("wait 2.6");
+        Assert.Single(Regex.Matches(output.ToString(), "ad: banner"));
+        run("click playbtn", "wait 0.02");
+        tapat(90);
+        run("wait 0.02");
+        Assert.Single(Regex.Matches(output.ToString(), "ad: interstitial"));
     }
 
     [Fact]
