@@ -210,7 +210,7 @@ public class mainmenuload : MonoBehaviour
         PlayerPrefs.SetInt("wheelspeed40", 200);
         PlayerPrefs.SetInt("innerspeed40", 200);
         PlayerPrefs.SetInt("stage40stars", 0);
-        PlayerPrefs.SetFloat("best36", (float)0);
+        PlayerPrefs.SetFloat("best40", (float)0);
 
         //stage 41 curr speed = 200, inner speed = 250, best acc = N and Stars = 0 
         PlayerPrefs.SetInt("wheelspeed41", 200);

@@ -121,6 +121,7 @@ public class mainmenuscript : MonoBehaviour
     {
         PlayerPrefs.SetInt("starscollected", 999);
         PlayerPrefs.Save();
+        starscollectedtxt.GetComponent<TextMeshProUGUI>().text = "" + 999;
     }
 
     private void Update()
