@@ -452,7 +452,8 @@ public class spinthewheel : MonoBehaviour
         {
             spinwheel.transform.Rotate(-Vector3.forward, Time.deltaTime * spinspeed);
         }
-        // Levels 31–40 reach the branch at 417 instead, because dblclicked is always true there.
+        // Levels 31–40 reach the levelint < 41 branch below instead, because dblclicked is always
+        // true there.
         // Before the first tap on levels 41+, the inner wheel turns the opposite way to the outer
         // wheel.
         if (innerspinning && !dblclicked && levelint >= 31)
@@ -467,7 +468,7 @@ public class spinthewheel : MonoBehaviour
         {
             innerwheel.transform.Rotate(Vector3.forward, Time.deltaTime * innerspeedint);
         }
-        // This check must stay above the first-tap check at 469. Otherwise the first tap on levels
+        // This check must stay above the first-tap check below. Otherwise the first tap on levels
         // 41+ would set dblclicked and score in the same frame.
         if (Input.GetMouseButtonDown(0) && !clicked && dblclicked)
         {
