@@ -34,7 +34,7 @@ public class mainmenuscript : MonoBehaviour
         stars999.onClick.AddListener(stars999unlock);
 
         int stars;
-        stars = (int)PlayerPrefs.GetInt("starscollected");
+        stars = PlayerPrefs.GetInt("starscollected");
         starscollectedtxt.GetComponent<TextMeshProUGUI>().text = "" + stars;
 
 
