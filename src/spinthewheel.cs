@@ -379,7 +379,7 @@ public class spinthewheel : MonoBehaviour
     /// </summary>
     void Startcanvasinit()
     {
-        int levelint = PlayerPrefs.GetInt("tobeat");
+        int tobeat = PlayerPrefs.GetInt("tobeat");
         stagelevel.GetComponent<TextMeshProUGUI>().text = "Level " + culevel;
         if (int.Parse(culevel) < 41)
         {
